@@ -21,7 +21,7 @@ namespace LongPath
             Console.WriteLine("New dir is created {0}", Directory.Exists(newPath));
             // Path here is AlphaFS's, since System.IO is not imported.
             var pathFile = Path.Combine(newPath, Guid.NewGuid().ToString());
-            File.Create(pathFile);
+            File.Create(pathFile).Dispose();
             Console.WriteLine("New file is created {0}", File.Exists(pathFile));
             Console.ReadKey();
         }
